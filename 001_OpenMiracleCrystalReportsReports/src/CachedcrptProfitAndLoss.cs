@@ -1,0 +1,66 @@
+namespace Open_Miracle.CrystalReports.Reports
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using CrystalDecisions.CrystalReports.Engine;
+    using CrystalDecisions.ReportSource;
+    using CrystalDecisions.Shared;
+
+    [ToolboxBitmap(typeof(ExportOptions), "report.bmp")]
+    public class CachedcrptProfitAndLoss : Component, ICachedReport
+    {
+        public CachedcrptProfitAndLoss()
+        {
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), Browsable(false)]
+        public virtual bool IsCacheable
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+            }
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual bool ShareDBLogonInfo
+        {
+            get
+            {
+                return false;
+            }
+            set
+            {
+            }
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual TimeSpan CacheTimeOut
+        {
+            get
+            {
+                return CachedReportConstants.DEFAULT_TIMEOUT;
+            }
+            set
+            {
+            }
+        }
+
+        public virtual ReportDocument CreateReport()
+        {
+            crptProfitAndLoss loss = new crptProfitAndLoss();
+            loss.Site = base.Site;
+            return loss;
+        }
+
+        public virtual string GetCustomizedCacheKey(RequestContext request)
+        {
+            string key = null;
+            return key;
+        }
+    }
+}

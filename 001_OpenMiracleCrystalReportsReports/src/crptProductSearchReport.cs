@@ -1,0 +1,90 @@
+namespace Open_Miracle.CrystalReports.Reports
+{
+    using System.ComponentModel;
+    using CrystalDecisions.CrystalReports.Engine;
+
+    public class crptProductSearchReport : ReportClass
+    {
+        public crptProductSearchReport()
+        {
+        }
+
+        public override string ResourceName
+        {
+            get
+            {
+                return "crptProductSearchReport.rpt";
+            }
+            set
+            {
+            }
+        }
+
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+            }
+        }
+
+        public override string FullResourceName
+        {
+            get
+            {
+                return "Open_Miracle.CrystalReports.Reports.crptProductSearchReport.rpt";
+            }
+            set
+            {
+            }
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public CrystalDecisions.CrystalReports.Engine.Section Section1
+        {
+            get
+            {
+                return base.ReportDefinition.Sections[0];
+            }
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public CrystalDecisions.CrystalReports.Engine.Section Section2
+        {
+            get
+            {
+                return base.ReportDefinition.Sections[1];
+            }
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public CrystalDecisions.CrystalReports.Engine.Section Section3
+        {
+            get
+            {
+                return base.ReportDefinition.Sections[2];
+            }
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public CrystalDecisions.CrystalReports.Engine.Section Section4
+        {
+            get
+            {
+                return base.ReportDefinition.Sections[3];
+            }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), Browsable(false)]
+        public CrystalDecisions.CrystalReports.Engine.Section Section5
+        {
+            get
+            {
+                return base.ReportDefinition.Sections[4];
+            }
+        }
+    }
+}
