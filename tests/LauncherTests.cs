@@ -81,8 +81,9 @@ public class LauncherTests : IDisposable
         foreach (string module in Modules)
         {
             string log = Path.Combine(Path.GetDirectoryName(BesideLauncher(module)), "started.log");
-            Assert.True(SpinWait.SpinUntil(() => File.Exists(log), TimeSpan.FromSeconds(30)), log);
-            Assert.Equal(Path.GetFileNameWithoutExtension(module) + " started", File.ReadAllText(log).Trim());
+            string line = Path.GetFileNameWithoutExtension(module) + " started" + Environment.NewLine;
+            SpinWait.SpinUntil(() => File.Exists(log) && File.ReadAllText(log).EndsWith(Environment.NewLine), TimeSpan.FromSeconds(30));
+            Assert.Equal(line, File.ReadAllText(log));
         }
     }
 
