@@ -70,17 +70,10 @@ namespace CrystalDecisions.CrystalReports.Engine
     {
         internal ReportDefinition(IEnumerable<Section> sections)
         {
-            Sections = new Sections(sections.ToList());
+            Sections = sections.ToList().AsReadOnly();
         }
 
-        public Sections Sections { get; private set; }
-    }
-
-    public class Sections : ReadOnlyCollection<Section>
-    {
-        internal Sections(IList<Section> sections) : base(sections)
-        {
-        }
+        public ReadOnlyCollection<Section> Sections { get; private set; }
     }
 
     public class Section
@@ -97,17 +90,10 @@ namespace CrystalDecisions.CrystalReports.Engine
     {
         internal DataDefinition(IEnumerable<IParameterField> fields)
         {
-            ParameterFields = new ParameterFieldDefinitions(fields.ToList());
+            ParameterFields = fields.ToList().AsReadOnly();
         }
 
-        public ParameterFieldDefinitions ParameterFields { get; private set; }
-    }
-
-    public class ParameterFieldDefinitions : ReadOnlyCollection<IParameterField>
-    {
-        internal ParameterFieldDefinitions(IList<IParameterField> fields) : base(fields)
-        {
-        }
+        public ReadOnlyCollection<IParameterField> ParameterFields { get; private set; }
     }
 
     public class ParameterFieldDefinition : IParameterField
