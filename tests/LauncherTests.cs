@@ -78,13 +78,28 @@ public class LauncherTests : IDisposable
         });
 
         Assert.Equal(new[] { ": Launching CRM Module...", ": Launching Accounting and Payroll Module..." }, dialogs);
+        AssertStartedOnce(Modules);
+    }
+
+    [Fact]
+    public void ModuleButtonsReportAModuleThatIsNotInstalled()
+    {
         foreach (string module in Modules)
         {
-            string log = Path.Combine(Path.GetDirectoryName(BesideLauncher(module)), "started.log");
-            string line = Path.GetFileNameWithoutExtension(module) + " started" + Environment.NewLine;
-            SpinWait.SpinUntil(() => File.Exists(log) && File.ReadAllText(log).EndsWith(Environment.NewLine), TimeSpan.FromSeconds(30));
-            Assert.Equal(line, File.ReadAllText(log));
+            File.Delete(BesideLauncher(module));
         }
+
+        List<string> dialogs = RunLauncher(launcher =>
+        {
+            Click(launcher, "CRM");
+            Click(launcher, "Accounting and Payroll");
+        });
+
+        Assert.Equal(4, dialogs.Count);
+        Assert.Equal(": Launching CRM Module...", dialogs[0]);
+        Assert.StartsWith(": Failed to open application: ", dialogs[1]);
+        Assert.Equal(": Launching Accounting and Payroll Module...", dialogs[2]);
+        Assert.StartsWith(": Failed to open application: ", dialogs[3]);
     }
 
     [Fact]
@@ -118,12 +133,23 @@ public class LauncherTests : IDisposable
     }
 
     [Fact]
-    public void AForegroundLauncherReportsModulesItCannotStartByBareName()
+    public void ALauncherInTheForegroundOnceShownStartsBothModules()
     {
-        List<string> dialogs = RunLauncher(launcher => { }, GiveInputFocus);
+        List<string> dialogs = RunLauncher(GiveInputFocus);
 
-        Assert.Single(dialogs);
-        Assert.StartsWith(": Failed to open application: ", dialogs[0]);
+        Assert.Empty(dialogs);
+        AssertStartedOnce(Modules);
+    }
+
+    private static void AssertStartedOnce(string[] modules)
+    {
+        foreach (string module in modules)
+        {
+            string log = Path.Combine(Path.GetDirectoryName(BesideLauncher(module)), "started.log");
+            string line = Path.GetFileNameWithoutExtension(module) + " started" + Environment.NewLine;
+            SpinWait.SpinUntil(() => File.Exists(log) && File.ReadAllText(log).EndsWith(Environment.NewLine), TimeSpan.FromSeconds(30));
+            Assert.Equal(line, File.ReadAllText(log));
+        }
     }
 
     private static string BesideLauncher(string module)
@@ -144,8 +170,9 @@ public class LauncherTests : IDisposable
     }
 
     // Runs the launcher as Main does, on a UI thread of its own, and the steps once it shows; every
-    // message box and modal activation form is read ("caption: text") and closed.
-    private static List<string> RunLauncher(Action<SplashScreen> steps, Action<SplashScreen> beforeRun = null)
+    // message box and modal activation form is read ("caption: text") and closed. The launcher closes
+    // after its own Shown handler has run.
+    private static List<string> RunLauncher(Action<SplashScreen> steps)
     {
         List<string> dialogs = new List<string>();
         Exception failure = null;
@@ -168,10 +195,9 @@ public class LauncherTests : IDisposable
                     }
                     if (steps != null)
                     {
-                        launcher.Close();
+                        launcher.BeginInvoke(new Action(launcher.Close));
                     }
                 };
-                beforeRun?.Invoke(launcher);
                 Application.Run(launcher);
             }
         });
@@ -204,8 +230,8 @@ public class LauncherTests : IDisposable
         }
     }
 
-    // Maps the launcher's X11 window before it loads and gives it the input focus, which the
-    // user32 stand-in reports as the foreground window.
+    // Maps the launcher's X11 window and gives it the input focus, which the user32 stand-in reports
+    // as the foreground window.
     private static void GiveInputFocus(Form launcher)
     {
         IntPtr display = XOpenDisplay(IntPtr.Zero);

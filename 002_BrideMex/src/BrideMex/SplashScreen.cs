@@ -112,13 +112,27 @@ namespace BrideMex
         private void BtnCRM_Click(object sender, EventArgs e)
         {
             MessageBox.Show("Launching CRM Module...");
-            Process.Start(Application.StartupPath + "\\CRM\\BrireroCRM.exe");
+            try
+            {
+                Process.Start(Application.StartupPath + "\\CRM\\BrireroCRM.exe");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Failed to open application: " + ex.Message);
+            }
         }
 
         private void BtnERP_Click(object sender, EventArgs e)
         {
             MessageBox.Show("Launching Accounting and Payroll Module...");
-            Process.Start(Application.StartupPath + "\\Accounting\\BrireroAccounting.exe");
+            try
+            {
+                Process.Start(Application.StartupPath + "\\Accounting\\BrireroAccounting.exe");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Failed to open application: " + ex.Message);
+            }
         }
 
         private void SplashScreen_Load(object sender, EventArgs e)
@@ -154,20 +168,20 @@ namespace BrideMex
             }
 
            
-            if (IsThisFormActive())
+            Shown += (s, args) => { if (IsThisFormActive())
             {
            
             try
             {
-                Process.Start("BrireroAccounting.exe");
-                Process.Start("BrireroCRM.exe");
+                Process.Start(Application.StartupPath + "\\Accounting\\BrireroAccounting.exe");
+                Process.Start(Application.StartupPath + "\\CRM\\BrireroCRM.exe");
             }
                 catch (Exception ex)
             {
                 MessageBox.Show("Failed to open application: " + ex.Message);
             }
 
-            }
+            } };
 
          }
      
