@@ -78,7 +78,7 @@ public class LauncherTests : IDisposable
         });
 
         Assert.Equal(new[] { ": Launching CRM Module...", ": Launching Accounting and Payroll Module..." }, dialogs);
-        AssertStartedOnce(Modules);
+        AssertStartedOnce();
     }
 
     [Fact]
@@ -138,12 +138,12 @@ public class LauncherTests : IDisposable
         List<string> dialogs = RunLauncher(GiveInputFocus);
 
         Assert.Empty(dialogs);
-        AssertStartedOnce(Modules);
+        AssertStartedOnce();
     }
 
-    private static void AssertStartedOnce(string[] modules)
+    private static void AssertStartedOnce()
     {
-        foreach (string module in modules)
+        foreach (string module in Modules)
         {
             string log = Path.Combine(Path.GetDirectoryName(BesideLauncher(module)), "started.log");
             string line = Path.GetFileNameWithoutExtension(module) + " started" + Environment.NewLine;
