@@ -59,8 +59,7 @@ namespace Open_Miracle.CrystalReports.Reports
 
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
-            string key = null;
-            return key;
+            return null;
         }
     }
 }
