@@ -9,7 +9,7 @@ namespace BrideMex
 
         private System.Windows.Forms.TextBox txtProductKey;
         private System.Windows.Forms.Button btnActivate;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblActivationKey;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -34,7 +34,7 @@ namespace BrideMex
         {
             this.txtProductKey = new System.Windows.Forms.TextBox();
             this.btnActivate = new System.Windows.Forms.Button();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblActivationKey = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // txtProductKey
@@ -54,21 +54,21 @@ namespace BrideMex
             this.btnActivate.UseVisualStyleBackColor = true;
             this.btnActivate.Click += new System.EventHandler(this.btnActivate_Click);
             // 
-            // label1
+            // lblActivationKey
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(183, 53);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(75, 13);
-            this.label1.TabIndex = 2;
-            this.label1.Text = "Activation Key";
+            this.lblActivationKey.AutoSize = true;
+            this.lblActivationKey.Location = new System.Drawing.Point(183, 53);
+            this.lblActivationKey.Name = "lblActivationKey";
+            this.lblActivationKey.Size = new System.Drawing.Size(75, 13);
+            this.lblActivationKey.TabIndex = 2;
+            this.lblActivationKey.Text = "Activation Key";
             // 
             // ActivationForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(800, 450);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblActivationKey);
             this.Controls.Add(this.btnActivate);
             this.Controls.Add(this.txtProductKey);
             this.Name = "ActivationForm";

@@ -28,25 +28,25 @@ namespace BrideMex
         /// </summary>
         private void InitializeComponent()
         {
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnActivateProduct = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // button1
+            // btnActivateProduct
             // 
-            this.button1.Location = new System.Drawing.Point(211, 326);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(126, 53);
-            this.button1.TabIndex = 0;
-            this.button1.Text = "Activate Product";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnActivateProduct.Location = new System.Drawing.Point(211, 326);
+            this.btnActivateProduct.Name = "btnActivateProduct";
+            this.btnActivateProduct.Size = new System.Drawing.Size(126, 53);
+            this.btnActivateProduct.TabIndex = 0;
+            this.btnActivateProduct.Text = "Activate Product";
+            this.btnActivateProduct.UseVisualStyleBackColor = true;
+            this.btnActivateProduct.Click += new System.EventHandler(this.btnActivateProduct_Click);
             // 
             // SplashScreen
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(800, 450);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnActivateProduct);
             this.Name = "SplashScreen";
             this.Text = "SplashScreen";
             this.Load += new System.EventHandler(this.SplashScreen_Load);

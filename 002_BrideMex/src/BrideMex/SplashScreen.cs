@@ -16,7 +16,7 @@ namespace BrideMex
        
         [DllImport("user32.dll", EntryPoint = "GetForegroundWindow")]
         static extern IntPtr GetForegroundWindow();
-        private Button button1;
+        private Button btnActivateProduct;
 
         public SplashScreen()
         {
@@ -164,7 +164,7 @@ namespace BrideMex
             else
             {
                 this.Text = "Product Activated";
-                button1.Visible = false;
+                btnActivateProduct.Visible = false;
             }
 
            
@@ -185,7 +185,7 @@ namespace BrideMex
 
          }
      
-        private void button1_Click(object sender, EventArgs e)
+        private void btnActivateProduct_Click(object sender, EventArgs e)
         {
             ActivationForm activationForm = new ActivationForm();
             activationForm.Show();
