@@ -171,7 +171,7 @@ public class LauncherTests : IDisposable
 
     // Runs the launcher as Main does, on a UI thread of its own, and the steps once it shows; every
     // message box and modal activation form is read ("caption: text") and closed. The launcher closes
-    // after its own Shown handler has run.
+    // after its own Shown handler has run; an exception out of the steps or the launcher fails the test.
     private static List<string> RunLauncher(Action<SplashScreen> steps)
     {
         List<string> dialogs = new List<string>();
@@ -198,7 +198,14 @@ public class LauncherTests : IDisposable
                         launcher.BeginInvoke(new Action(launcher.Close));
                     }
                 };
-                Application.Run(launcher);
+                try
+                {
+                    Application.Run(launcher);
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
             }
         });
         thread.IsBackground = true;
@@ -207,7 +214,7 @@ public class LauncherTests : IDisposable
         Assert.True(thread.Join(TimeSpan.FromMinutes(1)), "the launcher did not exit");
         if (failure != null)
         {
-            throw new Exception("a step failed", failure);
+            throw new Exception("a step or the launcher failed", failure);
         }
         return dialogs;
     }
