@@ -168,7 +168,7 @@ namespace BrideMex
             }
 
            
-            Shown += (s, args) => { if (IsThisFormActive())
+            Shown += (s, args) => { if (!IsDisposed && IsThisFormActive())
             {
            
             try
